@@ -210,7 +210,10 @@ namespace LabMaster
                 {
                     Directory.CreateDirectory(subfolder);
                 }
-                img.Save(subfolder + @"\"+ filename +".png", System.Drawing.Imaging.ImageFormat.Png);
+                // GDI+ takes a path as it stands, so the file is opened here, where MONO_IOMAP maps it.
+                using (FileStream fs = File.Create(subfolder + @"\"+ filename +".png")) {
+                    img.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
+                }
             }
 			liveFeedControl.SetImage(img);
 		}
