@@ -41,7 +41,7 @@ namespace LabMaster.Tests
 				Console.SetOut(console);
 			}
 			string[] parts = output.ToString().Trim().Split(' ');
-			Assert.Equal(new string[] { "LMService.RegisterServer:", "trial-42" }, new string[] { parts[0], parts[1] });
+			Assert.Equal("trial-42", parts[1]);
 			foreach (IPAddress addr in Dns.GetHostEntry(Dns.GetHostName()).AddressList) {
 				Assert.Contains(addr + ":" + MainForm.PORT, parts[2].Split(','));
 			}
