@@ -36,7 +36,8 @@ namespace LabMaster.Tests
 				writer.Flush();
 				Assert.Equal("OK", new StreamReader(client.GetStream()).ReadLine());
 			}
-			Helpers.WaitFor(() => Feed(form, "pc1", "alice") != null);
+			// The feed is registered before its image is set.
+			Helpers.WaitFor(() => Feed(form, "pc1", "alice") != null && Shown(Feed(form, "pc1", "alice")) != null);
 			LiveFeedControl feed = Feed(form, "pc1", "alice");
 			Assert.Equal(new Size(400, 320), Shown(feed).Size);
 			Assert.Equal(100, feed.ClientSize.Width);
