@@ -205,7 +205,7 @@ namespace LabMaster
                 // The timestamp resolves only to the second, so frames from one host and user
                 // within the same second get the same file name.
                 String filename = ToFileNamePart(hostname) + "-" + ToFileNamePart(user) + "-" + DateTime.Now.ToString("yyyyMMddHHmmss");
-                String subfolder =  Application.UserAppDataPath + @"\recordings";
+                String subfolder =  recordDir + @"\recordings";
                 if (!Directory.Exists(subfolder))
                 {
                     Directory.CreateDirectory(subfolder);
@@ -259,6 +259,7 @@ namespace LabMaster
 		{
 			// Feeds are created again from the next frames that arrive, and they count toward the
 			// cap from zero.
+			foreach (LiveFeedControl lfc in _liveFeeds.Values) lfc.Dispose();
 			_liveFeeds.Clear();
 			controls.Clear();
 			flowLayoutPanel1.Controls.Clear();
@@ -292,7 +293,7 @@ namespace LabMaster
 		void clearRecordingsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (MessageBox.Show(this, "Clear all recordings? This action cannot be undone.", "Clear Recordings", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK) {
-	            string subfolder =  Application.UserAppDataPath + @"\recordings";
+	            string subfolder =  recordDir + @"\recordings";
 	            if (!Directory.Exists(subfolder)) return;
 	            // Deletes only PNG files and leaves any other files in the folder.
 	            string[] files = Directory.GetFiles(subfolder, "*.png");
@@ -304,7 +305,7 @@ namespace LabMaster
 
 		void showRecordingsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-            string subfolder =  Application.UserAppDataPath + @"\recordings";
+            string subfolder =  recordDir + @"\recordings";
             if (!Directory.Exists(subfolder))
             {
                 Directory.CreateDirectory(subfolder);
@@ -432,7 +433,7 @@ namespace LabMaster
 		
 		void viewRecordingToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			PlayBackForm pbf = new PlayBackForm();
+			PlayBackForm pbf = new PlayBackForm(recordDir);
 			pbf.ShowDialog(this);
 		}
 		

@@ -36,8 +36,12 @@ namespace LabMaster
                     }
                 }
                 
-                Thread t = new Thread(new ThreadStart(Listen));
-                t.Start();
+                // With every port of the range taken, no listener started and there is nothing to accept.
+                if (port <= 30328)
+                {
+                    Thread t = new Thread(new ThreadStart(Listen));
+                    t.Start();
+                }
 
             }
             catch (Exception ex)
@@ -131,6 +135,7 @@ namespace LabMaster
                     if (writer != null)
                     {
                         writer.WriteLine("ERROR - "+ex.Message);
+                        writer.Flush();
                     }
                 }
                 finally

@@ -12,13 +12,14 @@ namespace LabMaster
 	/// </summary>
 	public partial class PlayBackForm : Form
 	{
-		private string _recordingsDir = Application.UserAppDataPath + @"\recordings";
+		private string _recordingsDir;
 		private string[] _frames = new string[0];
 		private int _frame;
 		
-		public PlayBackForm()
+		public PlayBackForm(string recordDir)
 		{
 			InitializeComponent();
+			_recordingsDir = recordDir + @"\recordings";
 			LoadRecordings();
 		}
 		

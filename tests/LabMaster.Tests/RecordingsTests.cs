@@ -34,7 +34,7 @@ namespace LabMaster.Tests
 			Record("lab-pc1-alice-20260101120002", 3);
 			Record("lab-pc1-alice-20260101120001", 2);
 			Record("pc2-bob-20260101120000", 9);
-			PlayBackForm form = new PlayBackForm();
+			PlayBackForm form = new PlayBackForm(Application.UserAppDataPath);
 			form.Show();
 			ListBox list = (ListBox) Helpers.Get(form, "listBox1");
 			Assert.Equal(new string[] { "lab-pc1-alice", "pc2-bob" }, new string[] { (string) list.Items[0], (string) list.Items[1] });
@@ -58,7 +58,7 @@ namespace LabMaster.Tests
 			ToolStripMenuItem clear = (ToolStripMenuItem) Helpers.Get(form, "clearRecordingsToolStripMenuItem");
 			Assert.Equal("Clear Recordings", Helpers.AnswerDialog(clear.PerformClick, DialogResult.OK));
 			Assert.Equal(new string[] { "notes.txt" }, Array.ConvertAll(Directory.GetFiles(recordings), Path.GetFileName));
-			Assert.Equal("There are no recordings.", ((Label) Helpers.Get(new PlayBackForm(), "label1")).Text);
+			Assert.Equal("There are no recordings.", ((Label) Helpers.Get(new PlayBackForm(Application.UserAppDataPath), "label1")).Text);
 		}
 	}
 }

@@ -71,6 +71,32 @@ namespace LabMaster.Tests
 		}
 		
 		/// <summary>
+		/// Compiles main into a program of its own beside LabMaster.exe, runs it and returns its
+		/// exit code.
+		/// </summary>
+		static int RunHarness(string main)
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			CompilerParameters options = new CompilerParameters(new string[] { "System.dll", "System.Windows.Forms.dll", Path.Combine(dir, "LabMaster.exe") });
+			options.GenerateExecutable = true;
+			options.OutputAssembly = Path.Combine(dir, "Harness" + main.Length + ".exe");
+			string source = "using System; using System.Net; using System.Net.Sockets; using System.Reflection; using System.Threading; using System.Windows.Forms; using LabMaster; class Harness { static void Main() { " + main + " Environment.Exit(3); } }";
+			CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(options, source);
+			Assert.Empty(results.Errors);
+			// The program's binding redirects, for System.Resources.Extensions.
+			File.Copy(Path.Combine(dir, "LabMaster.exe.config"), options.OutputAssembly + ".config", true);
+			Process child = Process.Start(new ProcessStartInfo("mono", options.OutputAssembly) { UseShellExecute = false });
+			Assert.True(child.WaitForExit(30000));
+			return child.ExitCode;
+		}
+		
+		[Fact]
+		public void StartWithEveryPortTakenKeepsRunning()
+		{
+			Assert.Equal(3, RunHarness("for (int p = 30303; p <= 30328; p++) { try { new TcpListener(IPAddress.Any, p).Start(); } catch (SocketException) { } } new MainForm(); Thread.Sleep(1000);"));
+		}
+		
+		/// <summary>
 		/// Exit and closing the window end the process, so each runs in a process of its own.
 		/// </summary>
 		[Theory]
@@ -78,18 +104,7 @@ namespace LabMaster.Tests
 		[InlineData("IntPtr handle = form.Handle; form.Close();")]
 		public void ExitAndClosingEndTheProcess(string action)
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			CompilerParameters options = new CompilerParameters(new string[] { "System.dll", "System.Windows.Forms.dll", Path.Combine(dir, "LabMaster.exe") });
-			options.GenerateExecutable = true;
-			options.OutputAssembly = Path.Combine(dir, "ExitHarness" + action.Length + ".exe");
-			string source = "using System; using System.Reflection; using System.Windows.Forms; using LabMaster; class Harness { static void Main() { MainForm form = new MainForm(); " + action + " Environment.Exit(3); } }";
-			CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(options, source);
-			Assert.Empty(results.Errors);
-			// The program's binding redirects, for System.Resources.Extensions.
-			File.Copy(Path.Combine(dir, "LabMaster.exe.config"), options.OutputAssembly + ".config", true);
-			Process child = Process.Start(new ProcessStartInfo("mono", options.OutputAssembly) { UseShellExecute = false });
-			Assert.True(child.WaitForExit(30000));
-			Assert.Equal(0, child.ExitCode);
+			Assert.Equal(0, RunHarness("MainForm form = new MainForm(); " + action));
 		}
 	}
 }
