@@ -93,6 +93,7 @@ namespace LabMaster.Tests
 		[Fact]
 		public void StartWithEveryPortTakenKeepsRunning()
 		{
+			// The harness's own exit code 3 shows the viewer neither crashed nor ended it.
 			Assert.Equal(3, RunHarness("for (int p = 30303; p <= 30328; p++) { try { new TcpListener(IPAddress.Any, p).Start(); } catch (SocketException) { } } new MainForm(); Thread.Sleep(1000);"));
 		}
 		
