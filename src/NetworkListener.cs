@@ -172,8 +172,6 @@ namespace LabMaster
             System.String base64;
             base64 = s.Substring(k);
 
-            Base64Decoder decoder = new Base64Decoder(base64.ToCharArray());
-
             byte[] imageBytes = Convert.FromBase64String(base64);
                 
             System.Drawing.Image img = null;
