@@ -179,8 +179,7 @@ namespace LabMaster
             {
                 System.IO.MemoryStream stream =
                     new System.IO.MemoryStream(imageBytes);
-                System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(stream);
-                img = bitmap;
+                img = new System.Drawing.Bitmap(stream);
             
             }
             catch (Exception ex)
